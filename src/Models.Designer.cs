@@ -1,8 +1,8 @@
 namespace TelerikMvcApplication10.Models {
     using System;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
     
@@ -10,7 +10,7 @@ namespace TelerikMvcApplication10.Models {
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    public partial class TrainingTestEntities : global::System.Data.Objects.ObjectContext {
+    public partial class TrainingTestEntities : global::System.Data.Entity.Core.Objects.ObjectContext {
         private ObjectSet<TTest> _TTests;
 
         /// <summary>
