@@ -36,7 +36,7 @@ namespace Stubs {
                 if (e is DbFilterExpression filter)
                     return "SELECT * FROM " + From(filter.Input) + " WHERE " + Expr(filter.Predicate);
                 if (e is DbLimitExpression limit)
-                    return "SELECT * FROM (" + Query(limit.Argument) + ") LIMIT " + Expr(limit.Limit);
+                    return Query(limit.Argument) + " LIMIT " + Expr(limit.Limit);
                 if (e is DbScanExpression scan)
                     return "SELECT * FROM " + scan.Target.Name;
                 throw new NotSupportedException(e.ExpressionKind.ToString());
@@ -67,17 +67,18 @@ namespace Stubs {
                     return "(" + Expr(both.Left) + " AND " + Expr(both.Right) + ")";
                 throw new NotSupportedException(e.ExpressionKind.ToString());
             }
+            string Column(DbSetClause clause) => ((DbPropertyExpression)clause.Property).Property.Name;
             if (tree is DbQueryCommandTree query)
                 return Query(query.Query);
             if (tree is DbInsertCommandTree insert) {
                 var clauses = insert.SetClauses.Cast<DbSetClause>().ToList();
-                var sql = "INSERT INTO " + From(insert.Target) + " (" + string.Join(", ", clauses.Select(c => ((DbPropertyExpression)c.Property).Property.Name))
+                var sql = "INSERT INTO " + From(insert.Target) + " (" + string.Join(", ", clauses.Select(Column))
                     + ") VALUES (" + string.Join(", ", clauses.Select(c => Expr(c.Value))) + ")";
                 return insert.Returning == null ? sql : sql + "; SELECT " + Expr(insert.Returning) + " FROM " + From(insert.Target) + " WHERE rowid = last_insert_rowid()";
             }
             if (tree is DbUpdateCommandTree update)
                 return "UPDATE " + From(update.Target) + " SET " + string.Join(", ", update.SetClauses.Cast<DbSetClause>()
-                    .Select(c => ((DbPropertyExpression)c.Property).Property.Name + " = " + Expr(c.Value))) + " WHERE " + Expr(update.Predicate);
+                    .Select(c => Column(c) + " = " + Expr(c.Value))) + " WHERE " + Expr(update.Predicate);
             throw new NotSupportedException(tree.CommandTreeKind.ToString());
         }
     }
