@@ -73,12 +73,12 @@ namespace TelerikMvcApplication10.Models {
         /// <param name="active">Initial value of the Active property.</param>
         /// <param name="timestamp">Initial value of the Timestamp property.</param>
         public static TTest CreateTTest(int id, string name, bool active, global::System.DateTime timestamp) {
-            TTest TTest = new TTest();
-            TTest.Id = id;
-            TTest.Name = name;
-            TTest.Active = active;
-            TTest.Timestamp = timestamp;
-            return TTest;
+            TTest tTest = new TTest();
+            tTest.Id = id;
+            tTest.Name = name;
+            tTest.Active = active;
+            tTest.Timestamp = timestamp;
+            return tTest;
         }
         private int _Id;
 
